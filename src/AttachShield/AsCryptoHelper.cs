@@ -26,16 +26,13 @@ namespace AttachShield
  
         public static Byte[] AsciiToPasswordBytes(string password) 
         {
-            /*   This method uses the PasswordDeriveBytes class, since it does key scheduling natively.  
-               * The DES algorithm requires a 64bit (8 byte) key, so we use the CryptDeriveKey method
-               * with the hashing algorithm SHA1.  64 bits of the key are used (since we are using this
-               * on DES).
+            /*   The DES algorithm requires a 64bit (8 byte) key, so we derive it as CryptDeriveKey does
+               * with the hashing algorithm SHA1: the first 64 bits of the SHA1 hash of the password's
+               * UTF-8 bytes. Managed code does it, since Mono does not support CryptDeriveKey.
                */
 
-            PasswordDeriveBytes pdb = new PasswordDeriveBytes(password, null);
-            // Placeholder salt; replace with the deployment's own value.
-            byte[] salt = { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
-            byte[] pwd = pdb.CryptDeriveKey("DES", "SHA1", 64, salt);
+            byte[] pwd = new byte[8];
+            Array.Copy(new SHA1Managed().ComputeHash(Encoding.UTF8.GetBytes(password)), pwd, 8);
 
             return pwd; 
         }

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
-using Microsoft.Office.Core;
 using Outlook = Microsoft.Office.Interop.Outlook;
 
 namespace AttachShield
@@ -277,6 +276,7 @@ namespace AttachShield
         // value. File.Delete does not throw when a file is already missing.
         File.Delete(ThisAddIn._settingsFile);
         File.Delete(ThisAddIn._contactsFile);
+        ThisAddIn._asContactData.LoadFromFile(ThisAddIn._contactsFile);
 
         // put back the initial master password, then clear and disable the master password controls
         _asSettings.SetMasterPassword("AsInitialInstallPassword");

@@ -1,6 +1,9 @@
 using System;
 using System.IO;
+using System.Text;
 using System.Text.RegularExpressions;
+using ICSharpCode.SharpZipLib.Zip;
+using Microsoft.Office.Interop.Outlook;
 
 namespace AttachShield
 {
@@ -47,6 +50,64 @@ namespace AttachShield
             }
 
             _expired = AsCryptoHelper.IsTrialExpired();
+
+            this.Application.ItemSend += new ApplicationEvents_11_ItemSendEventHandler(Application_ItemSend);
+        }
+
+        /// <summary>
+        /// With encryption on and a password on the mail, its attachments, and its text when the body
+        /// is to be encrypted, go into one SecureFolder.zip under that password, which replaces them.
+        /// </summary>
+        private void Application_ItemSend(object Item, ref bool Cancel)
+        {
+            MailItem mail = Item as MailItem;
+            if (!_encrypt_active || mail == null || mail.UserProperties.Find("AttachShieldPassword", true) == null)
+            {
+                return;
+            }
+
+            string algorithm = (string)mail.UserProperties["AttachShieldAlgorithm"].Value;
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            string zipFile = Path.Combine(folder, "SecureFolder.zip");
+
+            using (ZipOutputStream zip = new ZipOutputStream(File.Create(zipFile)))
+            {
+                zip.Password = (string)mail.UserProperties["AttachShieldPassword"].Value;
+                for (int i = 1; i <= mail.Attachments.Count; i++)
+                {
+                    string file = Path.Combine(folder, mail.Attachments[i].FileName);
+                    mail.Attachments[i].SaveAsFile(file);
+                    AddToZip(zip, mail.Attachments[i].FileName, File.ReadAllBytes(file), algorithm);
+                }
+                if ((string)mail.UserProperties["AttachShieldEncryptBody"].Value == "YES")
+                {
+                    AddToZip(zip, "Message.txt", Encoding.UTF8.GetBytes(mail.Body), algorithm);
+                    mail.Body = "";
+                }
+            }
+
+            while (mail.Attachments.Count > 0)
+            {
+                mail.Attachments.Remove(1);
+            }
+            mail.Attachments.Add(zipFile);
+            Directory.Delete(folder, true);
+
+            if (_asSettings.GetAttachInstructions() && (string)mail.UserProperties["AttachShieldInstructions"].Value == "YES")
+            {
+                mail.Body += "\r\n\r\nThe attachments of this message are encrypted in SecureFolder.zip. Open it with the password "
+                    + "agreed with the sender, in a zip program that handles "
+                    + (algorithm == AsContact.ZIPENC ? "ZIP standard encryption." : "AES-256 encryption.");
+            }
+        }
+
+        private static void AddToZip(ZipOutputStream zip, string name, byte[] data, string algorithm)
+        {
+            ZipEntry entry = new ZipEntry(name);
+            entry.AESKeySize = (algorithm == AsContact.ZIPENC) ? 0 : 256;
+            zip.PutNextEntry(entry);
+            zip.Write(data, 0, data.Length);
         }
 
         public void ActivateAttachShild(string ownerName, string ownerEmail, string key, string ownerType)

@@ -120,12 +120,10 @@ namespace Microsoft.Office.Interop.Outlook
     {
         internal Recipient(string address)
         {
-            Address = address;
             AddressEntry = new AddressEntry(address);
             PropertyAccessor = new PropertyAccessor(address);
         }
 
-        public string Address { get; }
         public AddressEntry AddressEntry { get; }
         public PropertyAccessor PropertyAccessor { get; }
     }

@@ -105,6 +105,7 @@ namespace AttachShield
             store.LoadFromFile(file);
             store._masterPassword = "first master";
             store.SetContact("Alex@mail.example", AsContact.AES256, "secret");
+            store.SetContact("kim@mail.example", AsContact.AES256, "sécret");
             store.SaveToFile();
             Assert.DoesNotContain("secret", File.ReadAllText(file));
 
@@ -116,6 +117,7 @@ namespace AttachShield
             store.DecryptContacts();
             Assert.Equal("secret", store.GetContact("alex@mail.example").GetPassword());
             Assert.Equal(AsContact.AES256, store.GetContact("alex@mail.example").GetAlgorithm());
+            Assert.Equal("sécret", store.GetContact("kim@mail.example").GetPassword());
 
             store.LoadFromFile(file);
             store._masterPassword = "first master";

@@ -73,7 +73,7 @@ namespace AttachShield
 
         public static string Encrypt(string message, string password)
         {
-            byte[] message_bytes = System.Text.Encoding.ASCII.GetBytes(message);
+            byte[] message_bytes = System.Text.Encoding.UTF8.GetBytes(message);
 
             byte[] pwd = AsciiToPasswordBytes(password);
 
@@ -139,7 +139,7 @@ namespace AttachShield
             memStream.Read(memData, 0, memData.Length);
 
             // return the memory data as a string for easy display
-            return Encoding.ASCII.GetString(memData);
+            return Encoding.UTF8.GetString(memData);
         }
 
 

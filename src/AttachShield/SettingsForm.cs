@@ -299,7 +299,7 @@ namespace AttachShield
       label_cacheTimeout.Enabled      = true;
       label_minutes.Enabled           = true;
       label_masterPassword.Enabled    = true;
-      label_cacheTimeout.Enabled      = true;
+      textBox_masterPassword.Enabled  = true;
 
       buttonReset.Visible             = true;
 

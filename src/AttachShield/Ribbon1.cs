@@ -26,7 +26,6 @@ namespace AttachShield
             ThisAddIn.UnlockContacts();
             ThisAddIn._asContactData.DecryptContacts();
 
-            var myInspector = Globals.ThisAddIn.Application.ActiveInspector();
             var emailAddress = AsCryptoHelper.GetPrimaryRecipientSMTPAddress(thisMail);
 
             AsContact mContact = new AsContact();

@@ -72,7 +72,7 @@ namespace AttachShield
 
         public void SetDefaults()
         {
-            SetSetting("CRYPTO", "AES256");
+            SetSetting("CRYPTO", AsContact.AES256);
             SetSetting("INSTRUCTIONS", "YES");
 
             SetSetting("AUTOENCRYPT", "YES");

@@ -53,7 +53,7 @@ namespace AttachShield
     private void syncControls()
     {
       // crypto
-      if (_asSettings.GetSetting("CRYPTO") == "AES256")
+      if (_asSettings.GetSetting("CRYPTO") == AsContact.AES256)
       {
         radioButton_AES256ENCRYPT.Checked = true;
         // Each Checked change raises the radio handlers, which write CRYPTO back.
@@ -168,12 +168,12 @@ namespace AttachShield
 
     private void radioButton_AES256ENCRYPT_CheckedChanged(object sender, EventArgs e)
     {
-      _asSettings.SetSetting("CRYPTO", "AES256");
+      _asSettings.SetSetting("CRYPTO", AsContact.AES256);
     }
 
     private void radioButton_ZIPENCRYPT_CheckedChanged(object sender, EventArgs e)
     {
-      _asSettings.SetSetting("CRYPTO", "ZIPENC");
+      _asSettings.SetSetting("CRYPTO", AsContact.ZIPENC);
     }
 
 
